@@ -1,0 +1,13 @@
+namespace GoogleMobileAds.Api
+{
+	/// <summary>
+	/// Enum for native ad types.
+	/// </summary>
+	public enum NativeAdType
+	{
+		/// <summary>
+		/// Custom template native ad.
+		/// </summary>
+		CustomTemplate
+	}
+}
