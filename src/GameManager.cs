@@ -94,7 +94,7 @@ public class GameManager : Singleton<GameManager> {
 	}
 
 	public void WatchVedio(){
-				GameNavigationController.Instance.PushPanel(GameNavigationController.GameState.watchvedio);
+				GameNavigationController.Instance.PushPanel(GameNavigationController.GameState.WatchVideoPopup);
 				Debug.Log("watchvedio");
 	}
 		

@@ -69,9 +69,11 @@ public class InAppPurchases : Singleton<InAppPurchases> {
 	}
 
 	public void purchaseEverything() {
+		Biller.Purchase (SKU_PURCHASE_EVERYTHING, gameObject);
 	}
 
 	public void restorePurchases() {
+		Biller.Restore (gameObject);
 	}
 
 	public void RewardUser1() {
