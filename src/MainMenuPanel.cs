@@ -19,6 +19,7 @@ public class MainMenuPanel : BasePanel {
 		{
 			soundOff.SetActive(true);
 			soundOn.SetActive(false);
+			isPressed = false;
 		}else{
 			soundOff.SetActive(false);
 			soundOn.SetActive(true);

@@ -6,7 +6,8 @@ using Xunit;
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 /// <summary>
-/// A fresh engine for each test, with no saved prefs, its console output kept in Output.
+/// Each test starts the game as the host does, on a fresh engine with no saved prefs, and keeps
+/// what it prints in Output.
 /// </summary>
 public abstract class Fixture : IDisposable
 {
@@ -14,15 +15,31 @@ public abstract class Fixture : IDisposable
 	readonly TextWriter console = Console.Out;
 
 	protected Fixture() {
+		Console.SetOut(Output);
 		Engine.Reset();
 		PlayerPrefs.DeleteAll();
-		PlayerPrefs.Save();
 		Biller.paid = false;
 		GoogleMobileAds.Api.AdRequest.filled = true;
-		Console.SetOut(Output);
+		Shell.Start();
 	}
 
 	public void Dispose() {
 		Console.SetOut(console);
+	}
+
+	/// <summary>
+	/// Types a host command; the game must not fail on it.
+	/// </summary>
+	protected void Do(string command) {
+		Shell.Run(command);
+		Assert.DoesNotContain("error:", Output.ToString());
+	}
+
+	protected static GameObject At(string path) {
+		return Shell.Find(path);
+	}
+
+	protected static GameNavigationController Navigation {
+		get { return GameNavigationController.Instance; }
 	}
 }

@@ -3,23 +3,9 @@ using Xunit;
 
 public class StoreTests : Fixture
 {
-	GameManager manager;
-	InAppPurchases purchases;
-
-	public StoreTests() {
-		GameObject go = new GameObject("GameManager");
-		go.tag = "GameManager";
-		manager = go.AddComponent<GameManager>();
-		GameObject shine = new GameObject("ShineParticles");
-		shine.AddComponent<ParticleEmitter>();
-		shine.AddComponent<AudioSource>().clip = new AudioClip { name = "shine" };
-		shine.AddComponent<EmitShineParticles>();
-		purchases = new GameObject("InAppPurchases").AddComponent<InAppPurchases>();
-		Engine.Run(0f);
-	}
-
 	[Fact]
 	public void CataloguesOpenTheirFirstThreeItemsAndKeepAnUnlock() {
+		GameManager manager = Singleton<GameManager>.Instance;
 		foreach (var list in new[] { manager.blushonList, manager.lipstickList, manager.eyeLensesList, manager.eyeMakeupList,
 				manager.maskaraLashesList, manager.eyePencilList, manager.hairsList, manager.tiaraList }) {
 			for (int i = 0; i < list.Count; i++) Assert.Equal(i >= 3, list[i.ToString()].isLocked);
@@ -35,26 +21,27 @@ public class StoreTests : Fixture
 
 	[Fact]
 	public void BuyingAndRestoringAnswerUnpaid() {
-		purchases.purchaseEverything();
-		purchases.restorePurchases();
+		Do("InAppPurchases purchaseEverything");
+		Do("InAppPurchases restorePurchases");
+		Shell.Run("InAppPurchases OnPurchaseComplete");
 
 		Assert.Contains("purchaseFailed", Output.ToString());
 		Assert.Contains("OnTransactionsRestored FAILED", Output.ToString());
-		Assert.False(purchases.EverythingUnlocked);
+		Assert.False(Singleton<InAppPurchases>.Instance.EverythingUnlocked);
 		Assert.Equal(0, PlayerPrefs.GetInt("restorePurchasesUsed", 0));
 	}
 
 	[Fact]
-	public void APaidAnswerUnlocksEverythingAndSavesIt() {
+	public void APaidAnswerBroadcastsTheRewardAndSavesTheUnlock() {
 		Listener listener = new GameObject("Listener").AddComponent<Listener>();
 		Biller.paid = true;
-		purchases.purchaseEverything();
-		purchases.restorePurchases();
+		Do("InAppPurchases purchaseEverything");
+		Do("InAppPurchases restorePurchases");
 
 		Assert.Equal(1, listener.rewards);
 		Assert.Equal(1, PlayerPrefs.GetInt("restorePurchasesUsed", 0));
 		Engine.Reset();
-		Assert.True(purchases.EverythingUnlocked);
+		Assert.True(Singleton<InAppPurchases>.Instance.EverythingUnlocked);
 		Assert.Equal(1, PlayerPrefs.GetInt("BannerAllowed", 0));
 	}
 }

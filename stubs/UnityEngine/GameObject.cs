@@ -55,6 +55,13 @@ namespace UnityEngine
 			return default(T);
 		}
 
+		public T[] GetComponents<T>() {
+			List<T> found = new List<T>();
+			foreach (Component c in components)
+				if (c is T t) found.Add(t);
+			return found.ToArray();
+		}
+
 		public Component GetComponent(Type type) {
 			return components.Find(type.IsInstanceOfType);
 		}
