@@ -107,6 +107,7 @@ public static class Scene
 		washing.screenItems = new[] { faceWashTool, showerTool, towelTool, Child(root, "FaceWashTube", false) };
 		washing.dropGesture = Child(root, "DropGesture", false);
 		TweenScale nextButton = Tween<TweenScale>(Child(root, "NextButton"));
+		nextButton.transform.localScale = nextButton.from = new Vector3(0f, 0f, 0f);
 
 		FaceWash faceWash = Tool<FaceWash>(faceWashTool, faceWashTool, washing, 0);
 		faceWash.soapParticle = Child(faceWashTool, "Soap").AddComponent<ParticleEmitter>();

@@ -94,9 +94,9 @@ public static class Shell
 		UIProgressBar bar = t.GetComponent<UIProgressBar>();
 		if (bar != null) line += " progress=" + bar.value.ToString("0.###", CultureInfo.InvariantCulture);
 		TweenPosition move = t.GetComponent<TweenPosition>();
-		if (move != null) line += " move=" + move.direction;
+		if (move != null) line += " at=" + t.localPosition + " " + move.direction;
 		TweenScale scale = t.GetComponent<TweenScale>();
-		if (scale != null) line += " scale=" + scale.direction;
+		if (scale != null) line += " scale=" + t.localScale + " " + scale.direction;
 		ParticleEmitter emitter = t.GetComponent<ParticleEmitter>();
 		if (emitter != null) line += emitter.emit ? " emitting" : " still";
 		Collider collider = t.GetComponent<Collider>();
