@@ -81,7 +81,7 @@ public static class Scene
 		washing.characterHair = Numbered(root, "Hair");
 		GameObject face = Child(root, "Face");
 		UITexture dirt = Widget(face, "Dirt");
-		UITexture foam = Wet(face, "Foam", "foam");
+		Wet(face, "Foam", "foam");
 		UITexture waterDrops = Wet(face, "WaterDrops", "waterDrops");
 
 		string[] tools = { "FaceWash", "Shower", "Towel" };
