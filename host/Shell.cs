@@ -41,8 +41,10 @@ public static class Shell
 		GameObject target = Find(words[0]);
 		int last = words.Length - 1;
 		int times = 1;
-		if (last >= 2 && words[last].StartsWith("x") && int.TryParse(words[last].Substring(1), out times)) last--;
-		else times = 1;
+		if (last >= 2 && words[last].StartsWith("x") && int.TryParse(words[last].Substring(1), out int n)) {
+			times = n;
+			last--;
+		}
 		MethodInfo method = null;
 		foreach (Component c in target.GetComponents<Component>()) method = method ?? Engine.Method(c.GetType(), words[1]);
 		if (method == null || Array.IndexOf(billerAnswers, words[1]) >= 0) throw new Exception("no method " + words[1] + " on " + words[0]);
