@@ -92,7 +92,9 @@ public static class Scene
 		for (int i = 0; i < 3; i++) {
 			GameObject item = washing.tableItems[i] = Child(table, tools[i]);
 			item.AddComponent<UITexture>();
-			item.AddComponent<TweenScale>().to = new Vector3(1.1f, 1.1f, 1f);
+			TweenScale grow = item.AddComponent<TweenScale>();
+			grow.to = new Vector3(1.1f, 1.1f, 1f);
+			grow.enabled = i == 0;
 			item.AddComponent<BoxCollider>().enabled = i == 0;
 			for (int j = 0; j < 2; j++) {
 				GameObject child = Child(item, j == 0 ? "A" : "B", j == 0);
@@ -104,8 +106,10 @@ public static class Scene
 		GameObject faceWashTool = Child(root, "FaceWashTool", false);
 		GameObject showerTool = Child(root, "ShowerTool", false);
 		GameObject towelTool = Child(root, "TowelTool", false);
-		washing.screenItems = new[] { faceWashTool, showerTool, towelTool, Child(root, "FaceWashTube", false) };
-		washing.dropGesture = Child(root, "DropGesture", false);
+		TweenScale tube = Child(root, "FaceWashTube", false).AddComponent<TweenScale>();
+		tube.eventReceiver = root;
+		tube.callWhenFinished = "OnFaceWashTubeFinish";
+		washing.screenItems = new[] { faceWashTool, showerTool, towelTool, tube.gameObject };
 		TweenScale nextButton = Tween<TweenScale>(Child(root, "NextButton"));
 		nextButton.transform.localScale = nextButton.from = new Vector3(0f, 0f, 0f);
 
@@ -114,6 +118,7 @@ public static class Scene
 		faceWash.tableItems = washing.tableItems[1].GetComponent<TweenScale>();
 		faceWash.faceWashButton = washing.tableItems[0].GetComponent<UITexture>();
 		faceWash.dirt = dirt;
+		washing.dropGesture = faceWash.gesture;
 
 		GameObject nozzle = Child(showerTool, "Nozzle");
 		Shower shower = Tool<Shower>(nozzle, showerTool, washing, 1);
@@ -130,11 +135,12 @@ public static class Scene
 		return washing;
 	}
 
-	// A washing tool with a collider, its Gesture and ProgressBar, and the tweens of table item k.
+	// A washing tool with a collider, its Gesture (off for the face wash, until the tube is done)
+	// and ProgressBar, and the tweens of table item k.
 	static T Tool<T>(GameObject holder, GameObject container, WashingPanel washing, int k) where T : MonoBehaviour {
 		T tool = holder.AddComponent<T>();
 		holder.AddComponent<BoxCollider>();
-		Set(tool, "gesture", Child(container, "Gesture"));
+		Set(tool, "gesture", Child(container, "Gesture", k != 0));
 		Set(tool, "progressBar", Child(container, "ProgressBar").AddComponent<UIProgressBar>());
 		Set(tool, "tableItemsChildScale", new[] { washing.tableItemsChildScaling[2 * k], washing.tableItemsChildScaling[2 * k + 1] });
 		Set(tool, "tableItemsChildPosition", new[] { washing.tableItemsChildPosition[2 * k], washing.tableItemsChildPosition[2 * k + 1] });

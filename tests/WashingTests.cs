@@ -33,8 +33,15 @@ public class WashingTests : Fixture
 	public void TheFaceWashFoamsTheFaceThenEnablesTheShower() {
 		Do("WashingPanel OnFaceWashButtonClicked");
 		Assert.True(At("WashingPanel/FaceWashTool").activeSelf);
+		Assert.True(At("WashingPanel/FaceWashTube").activeSelf);
+		Assert.False(At("WashingPanel/FaceWashTool/Gesture").activeSelf);
 		Assert.False(At("WashingPanel/Table/FaceWash").GetComponent<UITexture>().enabled);
+		Do("wait 1");
+		Assert.False(At("WashingPanel/FaceWashTube").activeSelf);
+		Assert.True(At("WashingPanel/FaceWashTool/Gesture").activeSelf);
+		Assert.Equal(1f, At("WashingPanel/Table/Shower").transform.localScale.x);
 		Do("WashingPanel/FaceWashTool OnPress true");
+		Assert.False(At("WashingPanel/FaceWashTool/Gesture").activeSelf);
 		Assert.True(At("WashingPanel/FaceWashTool/Soap").GetComponent<ParticleEmitter>().emit);
 		Do("WashingPanel/FaceWashTool OnTriggerStay WashingPanel/Face/Foam x100");
 		Assert.Equal(0.5f, Progress("FaceWashTool"), 3);
@@ -46,7 +53,8 @@ public class WashingTests : Fixture
 		Assert.False(At("WashingPanel/FaceWashTool/Soap").GetComponent<ParticleEmitter>().emit);
 		Assert.True(At("ShineParticles").GetComponent<ParticleEmitter>().emit);
 		Assert.True(At("WashingPanel/Table/Shower").GetComponent<BoxCollider>().enabled);
-		Do("wait 0.5");
+		Do("wait 1");
+		Assert.Equal(1.1f, At("WashingPanel/Table/Shower").transform.localScale.x, 3);
 		Assert.True(At("WashingPanel/Table/FaceWash").GetComponent<UITexture>().enabled);
 		Assert.False(At("WashingPanel/Table/FaceWash/B").activeSelf);
 	}

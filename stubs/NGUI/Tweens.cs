@@ -1,10 +1,13 @@
 // Stand-in for NGUI's tweens: PlayForward and PlayReverse enable the tween, which then moves over
-// the frames' game time toward `to` or `from` and disables itself there.
+// the frames' game time toward `to` or `from`, disables itself there and sends callWhenFinished
+// to eventReceiver, where one is set.
 using UnityEngine;
 
 public abstract class UITweener : MonoBehaviour
 {
 	public float duration = 1f;
+	public GameObject eventReceiver;
+	public string callWhenFinished;
 	float factor;
 	float amountPerDelta = 1f;
 
@@ -34,6 +37,7 @@ public abstract class UITweener : MonoBehaviour
 			enabled = false;
 		}
 		Sample(factor);
+		if (!enabled && eventReceiver != null && !string.IsNullOrEmpty(callWhenFinished)) eventReceiver.SendMessage(callWhenFinished);
 	}
 
 	protected abstract void Sample(float f);
