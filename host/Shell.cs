@@ -27,6 +27,9 @@ public static class Shell
 				Engine.Run(Number(words[1]));
 			} else if (words[0] == "drag") {
 				Transform dragged = Find(words[1]).transform;
+				Collider collider = dragged.GetComponent<Collider>();
+				UIDragObject drag = dragged.GetComponent<UIDragObject>();
+				if ((collider != null && !collider.enabled) || (drag != null && !drag.enabled)) throw new Exception("cannot drag " + words[1]);
 				dragged.localPosition = new Vector3(Number(words[2]), Number(words[3]), dragged.localPosition.z);
 				Engine.Run(0f);
 			} else {

@@ -117,6 +117,9 @@ public class MakeupTests : Fixture
 		Assert.Equal(64, tiara.width);
 		Assert.False(tiara.GetComponent<BoxCollider>().enabled);
 		Assert.False(tiara.GetComponent<UIDragObject>().enabled);
+		Shell.Run("drag FinalPhotoPanel/Look/Tiara 50 60");
+		Assert.Equal(new Vector3(10f, 20f, 0f), tiara.transform.localPosition);
+		Assert.Contains("cannot drag FinalPhotoPanel/Look/Tiara", Output.ToString());
 	}
 
 	[Fact]
