@@ -933,7 +933,7 @@ public class MakeupPanel : BasePanel
     {
         if (tiaraOnScreen.transform.localScale.x < 1.4f && tiaraOnScreen.transform.localScale.y < 1.4f)
         {
-            Vector2 scale = tiaraOnScreen.transform.localScale;
+            Vector3 scale = tiaraOnScreen.transform.localScale;
             scale.x += 0.1f;
             scale.y += 0.1f;
             tiaraOnScreen.transform.localScale = scale;
@@ -948,7 +948,7 @@ public class MakeupPanel : BasePanel
     {
         if (tiaraOnScreen.transform.localScale.x > 0.5f && tiaraOnScreen.transform.localScale.y > 0.5f)
         {
-            Vector2 scale = tiaraOnScreen.transform.localScale;
+            Vector3 scale = tiaraOnScreen.transform.localScale;
             scale.x -= 0.1f;
             scale.y -= 0.1f;
             tiaraOnScreen.transform.localScale = scale;
