@@ -36,6 +36,7 @@ public class AdManager : MonoBehaviour
 		RequestBanner ();
 		RequestInterstitial ();
 		RequestRewardBasedVideo ();
+		rewardBasedVideo.OnAdRewarded += HandleRewardBasedVideoRewarded;
 	}
 
 	/// <summary>
@@ -105,9 +106,7 @@ public class AdManager : MonoBehaviour
 		if (this.rewardBasedVideo.IsLoaded ()) {
 			this.rewardBasedVideo.Show ();
 			Debug.Log("rewarded vedio Called");
-			// The reward is given as soon as Show is called, without waiting for a completion
-			// callback from the ad.
-			Singleton<GameManager>.Instance.WatchVedioSuccessfully();
+			// The reward is given by HandleRewardBasedVideoRewarded, once the video is watched.
 			RequestRewardBasedVideo();
 		} else {
 			// When no video is loaded, it starts a load and tells the user to try later, so a
@@ -116,6 +115,11 @@ public class AdManager : MonoBehaviour
 			GameNavigationController.Instance.PushPanel (GameNavigationController.GameState.TryLaterVidepPopup);
 		
 		}
+	}
+
+	void HandleRewardBasedVideoRewarded (object sender, Reward args)
+	{
+		Singleton<GameManager>.Instance.WatchVedioSuccessfully();
 	}
 
 }

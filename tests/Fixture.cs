@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using GoogleMobileAds.Api;
 using UnityEngine;
 using Xunit;
 
@@ -19,7 +20,18 @@ public abstract class Fixture : IDisposable
 		Engine.Reset();
 		PlayerPrefs.DeleteAll();
 		Biller.paid = false;
-		GoogleMobileAds.Api.AdRequest.filled = true;
+		AdRequest.filled = true;
+		RewardBasedVideoAd.watchedToEnd = true;
+		RewardBasedVideoAd.Restart();
+		Shell.Start();
+	}
+
+	/// <summary>
+	/// The game started again, keeping the saved prefs.
+	/// </summary>
+	protected static void Restart() {
+		Engine.Reset();
+		RewardBasedVideoAd.Restart();
 		Shell.Start();
 	}
 

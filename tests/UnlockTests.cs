@@ -14,8 +14,7 @@ public class UnlockTests : Fixture
 	// The game started again with the ad network leaving requests unfilled.
 	void RestartUnfilled() {
 		AdRequest.filled = false;
-		Engine.Reset();
-		Shell.Start();
+		Restart();
 	}
 
 	[Fact]
@@ -37,6 +36,13 @@ public class UnlockTests : Fixture
 	[Fact]
 	public void AWatchedVideoUnlocksTheItemForGood() {
 		ToMakeup();
+		RewardBasedVideoAd.watchedToEnd = false;
+		Do("MakeupPanel OnHairSelectionClicked MakeupPanel/Grids/Hair/30");
+		Do("WatchVideoPopup OnWatchVideoButtonClicked");
+		Assert.True(At("MakeupPanel/Grids/Hair/30/Lock").activeSelf);
+		Assert.False(At("ShineParticles").GetComponent<ParticleEmitter>().emit);
+
+		RewardBasedVideoAd.watchedToEnd = true;
 		Do("MakeupPanel OnHairSelectionClicked MakeupPanel/Grids/Hair/30");
 		Do("WatchVideoPopup OnWatchVideoButtonClicked");
 		Assert.Contains("[ad] rewarded video", Output.ToString());
@@ -46,8 +52,7 @@ public class UnlockTests : Fixture
 		Assert.True(At("ShineParticles").GetComponent<ParticleEmitter>().emit);
 		Assert.True(RewardBasedVideoAd.Instance.IsLoaded());
 
-		Engine.Reset();
-		Shell.Start();
+		Restart();
 		ToMakeup();
 		Assert.False(At("MakeupPanel/Grids/Hair/30/Lock").activeSelf);
 		Do("MakeupPanel OnHairSelectionClicked MakeupPanel/Grids/Hair/30");

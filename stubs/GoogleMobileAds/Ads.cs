@@ -1,6 +1,7 @@
 // Stand-in for the Google Mobile Ads SDK's types that the game uses and does not hold. No ad
 // network is reached: a request is filled at once, as a test ad unit's is, unless a test sets
-// AdRequest.filled to false; Show prints one line and uses the ad up.
+// AdRequest.filled to false; Show prints one line and uses the ad up. A rewarded video is watched
+// to its end, and so rewards, unless a test sets RewardBasedVideoAd.watchedToEnd to false.
 using System;
 
 namespace GoogleMobileAds.Api
@@ -35,6 +36,10 @@ namespace GoogleMobileAds.Api
 	}
 
 	public class CustomNativeEventArgs : EventArgs
+	{
+	}
+
+	public class Reward : EventArgs
 	{
 	}
 
@@ -83,9 +88,24 @@ namespace GoogleMobileAds.Api
 
 	public class RewardBasedVideoAd
 	{
-		public static readonly RewardBasedVideoAd Instance = new RewardBasedVideoAd();
+		/// <summary>
+		/// Stand-in only: whether the player watches a shown video to its end; a test may set it
+		/// to false.
+		/// </summary>
+		public static bool watchedToEnd = true;
+
+		public static RewardBasedVideoAd Instance { get; private set; } = new RewardBasedVideoAd();
 		string adUnitId;
 		bool loaded;
+
+		public event EventHandler<Reward> OnAdRewarded;
+
+		/// <summary>
+		/// Stand-in only: a fresh SDK with no listeners, as when the program starts again.
+		/// </summary>
+		public static void Restart() {
+			Instance = new RewardBasedVideoAd();
+		}
 
 		public void LoadAd(AdRequest request, string adUnitId) {
 			this.adUnitId = adUnitId;
@@ -98,7 +118,8 @@ namespace GoogleMobileAds.Api
 
 		public void Show() {
 			loaded = false;
-			Console.WriteLine("[ad] rewarded video " + adUnitId);
+			Console.WriteLine("[ad] rewarded video " + adUnitId + (watchedToEnd ? "" : ", closed early"));
+			if (watchedToEnd && OnAdRewarded != null) OnAdRewarded(this, new Reward());
 		}
 	}
 }
